@@ -1635,5 +1635,6 @@ namespace _12WattController_NET
         private System.Windows.Forms.Label label35;
         private System.Windows.Forms.Label label36;
         private System.Windows.Forms.TextBox textBox_TimerCycles;
+        private System.Windows.Forms.Label label_TimerCounter;
     }
 }
