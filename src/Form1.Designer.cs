@@ -485,6 +485,7 @@ namespace _12WattController_NET
             this.numericUpDown_SetUA.TabIndex = 0;
             this.numericUpDown_SetUA.TabStop = false;
             this.numericUpDown_SetUA.ValueChanged += new System.EventHandler(this.numericUpDown_SetUA_ValueChanged);
+            this.numericUpDown_SetUA.KeyDown += new System.Windows.Forms.KeyEventHandler(this.numericUpDown_SetUA_KeyDown);
             // 
             // numericUpDown_SetKV
             // 
@@ -502,6 +503,7 @@ namespace _12WattController_NET
             this.numericUpDown_SetKV.TabIndex = 0;
             this.numericUpDown_SetKV.TabStop = false;
             this.numericUpDown_SetKV.ValueChanged += new System.EventHandler(this.numericUpDown_SetKV_ValueChanged);
+            this.numericUpDown_SetKV.KeyDown += new System.Windows.Forms.KeyEventHandler(this.numericUpDown_SetKV_KeyDown);
             // 
             // textBox_MonI
             // 

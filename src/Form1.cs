@@ -266,8 +266,8 @@ namespace _12WattController_NET
 
 
         /// <summary>
-        /// Only uniqueIds[0] is compared against the controller's ID. With several adapters
-        /// attached, device_idx steps round on each call but does not change which ID is tested.
+        /// uniqueIds[device_idx] is compared against the controller's ID. With several adapters
+        /// attached, device_idx steps round on each call, so each adapter is tested in turn.
         /// </summary>
         private bool check_for_aardvark_device()
         {
@@ -295,13 +295,13 @@ namespace _12WattController_NET
                         device_idx = 0;
                     }
 
-                    if (uniqueIds[0] == 2237979999 && OpenDeviceBitCount == 0)
+                    if (uniqueIds[device_idx] == 2237979999 && OpenDeviceBitCount == 0)
                     {
-                        label_USBSerial.Text = "I2C/SPI Serial: " + uniqueIds[0].ToString();
+                        label_USBSerial.Text = "I2C/SPI Serial: " + uniqueIds[device_idx].ToString();
                         Open_Aardvark_Port1();
                         return (true);
                     }
-                    else if (uniqueIds[0] == 2237979999 && OpenDeviceBitCount != 0)
+                    else if (uniqueIds[device_idx] == 2237979999 && OpenDeviceBitCount != 0)
                     {
                         return (true);
                     }
@@ -1051,7 +1051,7 @@ namespace _12WattController_NET
                     textBox_TubeTargetType.Text = incoming_packet1[8].ToString();
                     if (incoming_packet1[9] != 255)
                     {
-                        output = String.Format("{0}", 10 * incoming_packet1[13]);
+                        output = String.Format("{0}", 10 * incoming_packet1[9]);
                         textBox_TubeThickness.Text = output;
                     }
                     else
@@ -1623,6 +1623,7 @@ namespace _12WattController_NET
             {
                 NewVolts = (MAXPOWER * 1000) / NewAmps; 
                 NewPower = MAXPOWER;
+                numericUpDown_SetKV.Text = NewVolts.ToString("0.0");
 
                 NewVolts /= 15; // since this is the scaling constant for the KV
                 NewVolts *= ADC_SCALE; // take into account the 16 bit ADC
@@ -2035,7 +2036,7 @@ namespace _12WattController_NET
                         outgoing_packet1[1] = GET_ALL_TUBE_DATA_RR;
                         outgoing_packet1[2] = 20; // number of bytes (extra bytes are both padded and included in total bytes)
 
-                        outgoing_packet1[3] = (byte)'c'; // programmed
+                        outgoing_packet1[3] = (byte)'A'; // programmed
                         outgoing_packet1[4] = 1; // hardware variation bit 8, 4, 2 and 1
                         outgoing_packet1[5] = 1;// month
                         outgoing_packet1[6] = 1;// day

@@ -8,7 +8,7 @@ namespace _12WattController_NET
         /// <summary>
         /// The main entry point for the application.
         /// </summary>
-        [MTAThread]
+        [STAThread]
         static void Main()
         {
             // Blocks on the message loop until Form1 closes, then the process exits.
