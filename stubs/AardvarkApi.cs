@@ -89,22 +89,28 @@ namespace TotalPhase
             return Attached ? 0 : AA_COMMUNICATION_ERROR;
         }
 
-        public static int aa_configure(int aardvark, AardvarkConfig config)
+        /// <summary>
+        /// value on the open adapter while attached, else the negative status.
+        /// </summary>
+        private static int Answer(int aardvark, int value)
         {
             int status = Check(aardvark);
-            return status < 0 ? status : (int)config;
+            return status < 0 ? status : value;
+        }
+
+        public static int aa_configure(int aardvark, AardvarkConfig config)
+        {
+            return Answer(aardvark, (int)config);
         }
 
         public static int aa_i2c_pullup(int aardvark, byte pullup_mask)
         {
-            int status = Check(aardvark);
-            return status < 0 ? status : pullup_mask;
+            return Answer(aardvark, pullup_mask);
         }
 
         public static int aa_target_power(int aardvark, byte power_mask)
         {
-            int status = Check(aardvark);
-            return status < 0 ? status : power_mask;
+            return Answer(aardvark, power_mask);
         }
 
         public static int aa_spi_configure(int aardvark, AardvarkSpiPolarity polarity, AardvarkSpiPhase phase, AardvarkSpiBitorder bitorder)
@@ -114,14 +120,12 @@ namespace TotalPhase
 
         public static int aa_i2c_bitrate(int aardvark, int bitrate_khz)
         {
-            int status = Check(aardvark);
-            return status < 0 ? status : bitrate_khz;
+            return Answer(aardvark, bitrate_khz);
         }
 
         public static int aa_spi_bitrate(int aardvark, int bitrate_khz)
         {
-            int status = Check(aardvark);
-            return status < 0 ? status : bitrate_khz;
+            return Answer(aardvark, bitrate_khz);
         }
 
         /// <summary>

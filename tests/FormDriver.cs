@@ -36,6 +36,14 @@ public class FormDriver : IDisposable
         Get<Timer>("timer_MonVI").Interval = 3600000;
     }
 
+    /// <summary>Starts Form1 and lets one monitor tick connect it over USB.</summary>
+    public static FormDriver Connected(Action<SimulatedBoard> prepare = null)
+    {
+        FormDriver driver = new FormDriver(prepare: prepare);
+        driver.Tick();
+        return driver;
+    }
+
     public T Get<T>(string name)
     {
         return (T)typeof(Form1).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Form);

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using _12WattController_NET;
 using FTD2XX_NET;
-using Stubs;
 using Xunit;
 
 public class JobTests
@@ -21,13 +20,19 @@ public class JobTests
         look.Tick += (s, e) =>
         {
             look.Stop();
-            Form1 form = Application.OpenForms.OfType<Form1>().Single();
-            FormDriver view = new FormDriver(form);
-            title = form.Text;
-            serial = view.Text("label_USBSerial");
-            monitoring = view.Get<Timer>("timer_MonVI").Enabled;
-            anyEnabled = new[] { "button_SendV1", "button_SendI1", "numericUpDown_SetKV", "numericUpDown_SetUA", "button_timerOnOff1", "button_datalogging1" }.Any(view.Enabled);
-            form.Close();
+            Form1 form = Application.OpenForms.OfType<Form1>().First();
+            try
+            {
+                FormDriver view = new FormDriver(form);
+                title = form.Text;
+                serial = view.Text("label_USBSerial");
+                monitoring = view.Get<Timer>("timer_MonVI").Enabled;
+                anyEnabled = new[] { "button_SendV1", "button_SendI1", "numericUpDown_SetKV", "numericUpDown_SetUA", "button_timerOnOff1", "button_datalogging1" }.Any(view.Enabled);
+            }
+            finally
+            {
+                form.Close();
+            }
         };
         look.Start();
         try
@@ -64,44 +69,10 @@ public class JobTests
     }
 
     [Fact]
-    public void Job15_QuitSwitchesTheBeamOffAndExits()
-    {
-        using (FormDriver driver = new FormDriver())
-        {
-            driver.Tick();
-            driver.Click("button_XRaysOn1");
-            Assert.True(driver.Board.Beam);
-
-            driver.Click("btnQuit");
-
-            Assert.False(driver.Board.Beam);
-            Assert.False(driver.Form.Visible);
-        }
-    }
-
-    [Fact]
-    public void Job12_TargetTypeIsWrittenToInternalEeprom()
-    {
-        using (FormDriver driver = new FormDriver())
-        {
-            driver.Tick();
-            driver.Set("textBox_TubeTargetType", "x7");
-            Assert.Equal("Target Type is not a number.  Try again...", FormDriver.Message(() => driver.Click("button_SetTargetType")));
-            Assert.Equal(0xFF, driver.Board.InternalEeprom[0x05]);
-
-            driver.Set("textBox_TubeTargetType", "7");
-            driver.Click("button_SetTargetType");
-
-            Assert.Equal(7, driver.Board.InternalEeprom[0x05]);
-        }
-    }
-
-    [Fact]
     public void Job03_MonitorShowsReadingsAndTheInterlock()
     {
-        using (FormDriver driver = new FormDriver(prepare: board => { board.KvCount = 43691; board.UaCount = 36700; }))
+        using (FormDriver driver = FormDriver.Connected(board => { board.KvCount = 43691; board.UaCount = 36700; }))
         {
-            driver.Tick();
             driver.Click("button_XRaysOn1");
             driver.Tick();
             Assert.Equal(new[] { "50.0", "700.0", "25.0", "KV ON", "UA ON" },
@@ -123,9 +94,8 @@ public class JobTests
     [Fact]
     public void Job04_SendVLowersTheCurrentAbove35Watts()
     {
-        using (FormDriver driver = new FormDriver())
+        using (FormDriver driver = FormDriver.Connected())
         {
-            driver.Tick();
             driver.Set("numericUpDown_SetUA", "1000");
             driver.Set("numericUpDown_SetKV", "50");
             driver.Click("button_SendV1");
@@ -147,9 +117,8 @@ public class JobTests
     [Fact]
     public void Job05_SendILowersTheVoltageAbove35Watts()
     {
-        using (FormDriver driver = new FormDriver())
+        using (FormDriver driver = FormDriver.Connected())
         {
-            driver.Tick();
             driver.Set("numericUpDown_SetKV", "50");
             driver.Set("numericUpDown_SetUA", "1000");
             driver.Click("button_SendI1");
@@ -170,9 +139,8 @@ public class JobTests
     [Fact]
     public void Job06_XRayButtonAndSpaceBarToggleTheBeam()
     {
-        using (FormDriver driver = new FormDriver())
+        using (FormDriver driver = FormDriver.Connected())
         {
-            driver.Tick();
             driver.Click("button_XRaysOn1");
             Assert.True(driver.Board.Beam);
             Assert.Equal("XRay Disable", driver.Text("button_XRaysOn1"));
@@ -195,9 +163,8 @@ public class JobTests
     [Fact]
     public void Job07_TimedCyclingStopsWithTheBeamOffAtTheCount()
     {
-        using (FormDriver driver = new FormDriver())
+        using (FormDriver driver = FormDriver.Connected())
         {
-            driver.Tick();
             driver.Set("textBox_TimerCycles", "2");
             driver.Click("button_timerOnOff1");
             Assert.True(driver.Board.Beam);
@@ -225,9 +192,8 @@ public class JobTests
         Environment.CurrentDirectory = folder;
         try
         {
-            using (FormDriver driver = new FormDriver())
+            using (FormDriver driver = FormDriver.Connected())
             {
-                driver.Tick();
                 driver.Set("textBox_tubenumber1", "7");
                 driver.Click("button_datalogging1");
                 Assert.Equal("Log ON!", driver.Text("button_datalogging1"));
@@ -257,9 +223,8 @@ public class JobTests
     [Fact]
     public void Job09_ControlModeButtonsSetTheBoardAndTheAardvarkProtocol()
     {
-        using (FormDriver driver = new FormDriver())
+        using (FormDriver driver = FormDriver.Connected())
         {
-            driver.Tick();
             driver.Click("button_i2c");
             Assert.Equal(2, driver.Board.InternalEeprom[0x12]);
             Assert.Equal(Color.LightGreen, driver.BackColor("button_i2c"));
@@ -276,9 +241,8 @@ public class JobTests
     [Fact]
     public void Job10_UsbOverrideToggles()
     {
-        using (FormDriver driver = new FormDriver())
+        using (FormDriver driver = FormDriver.Connected())
         {
-            driver.Tick();
             driver.Click("button_USBOverride");
             Assert.True(driver.Board.UsbOverride);
             Assert.Equal(Color.Red, driver.BackColor("button_USBOverride"));
@@ -292,9 +256,8 @@ public class JobTests
     [Fact]
     public void Job11_UsbAutoShutdownAndItsDelay()
     {
-        using (FormDriver driver = new FormDriver())
+        using (FormDriver driver = FormDriver.Connected())
         {
-            driver.Tick();
             driver.Click("checkBox_USBAutoShutDown");
             Assert.False(driver.Board.UsbShutdown);
             driver.Click("checkBox_USBAutoShutDown");
@@ -308,11 +271,49 @@ public class JobTests
     }
 
     [Fact]
+    public void Job12_TargetTypeIsWrittenToInternalEeprom()
+    {
+        using (FormDriver driver = FormDriver.Connected())
+        {
+            driver.Set("textBox_TubeTargetType", "x7");
+            Assert.Equal("Target Type is not a number.  Try again...", FormDriver.Message(() => driver.Click("button_SetTargetType")));
+            Assert.Equal(0xFF, driver.Board.InternalEeprom[0x05]);
+
+            driver.Set("textBox_TubeTargetType", "7");
+            driver.Click("button_SetTargetType");
+
+            Assert.Equal(7, driver.Board.InternalEeprom[0x05]);
+        }
+    }
+
+    [Theory]
+    [InlineData("button_i2c")]
+    [InlineData("button_spi")]
+    public void Job13_AardvarkTakesOverOnceTheUsbLinkIsGone(string modeButton)
+    {
+        using (FormDriver driver = FormDriver.Connected(board => { board.KvCount = 43691; board.InternalEeprom[0x05] = 9; }))
+        {
+            driver.Click(modeButton);
+            FTDI.CableAttached = false;
+            TotalPhase.AardvarkApi.Attached = true;
+            driver.Tick(times: 3);
+
+            Assert.Equal("I2C/SPI Serial: 2237979999", driver.Text("label_USBSerial"));
+            Assert.Equal("50.0", driver.Text("numericUpDown_SetKV"));
+            Assert.Equal("9", driver.Text("textBox_TubeTargetType"));
+
+            driver.Set("numericUpDown_SetKV", "40");
+            driver.Click("button_SendV1");
+            Assert.Equal(34953, driver.Board.KvCount);
+            Assert.Equal(Color.White, driver.BackColor("numericUpDown_SetKV"));
+        }
+    }
+
+    [Fact]
     public void Job14_LostDeviceGreysTheControlsAndReconnects()
     {
-        using (FormDriver driver = new FormDriver())
+        using (FormDriver driver = FormDriver.Connected())
         {
-            driver.Tick();
             driver.Click("button_XRaysOn1");
             FTDI.CableAttached = false;
             driver.Tick();
@@ -329,11 +330,25 @@ public class JobTests
     }
 
     [Fact]
+    public void Job15_QuitSwitchesTheBeamOffAndExits()
+    {
+        using (FormDriver driver = FormDriver.Connected())
+        {
+            driver.Click("button_XRaysOn1");
+            Assert.True(driver.Board.Beam);
+
+            driver.Click("btnQuit");
+
+            Assert.False(driver.Board.Beam);
+            Assert.False(driver.Form.Visible);
+        }
+    }
+
+    [Fact]
     public void Job16_EditingASetPointMarksItUntilTheEcho()
     {
-        using (FormDriver driver = new FormDriver())
+        using (FormDriver driver = FormDriver.Connected())
         {
-            driver.Tick();
             foreach (string box in new[] { "numericUpDown_SetKV", "numericUpDown_SetUA" })
             {
                 FormDriver.Raise(driver.Get<Control>(box), "OnKeyDown", new KeyEventArgs(Keys.D5));
@@ -350,9 +365,8 @@ public class JobTests
     public void Job17_TubeDataShowsTheRecord()
     {
         byte[] record = { (byte)'A', 1, 3, 14, 26, 2, 5, 4, 7, 3, 6, 8, 0x39, 0x30, 0, 0x32, 0xD4, 0, 2, 1 };
-        using (FormDriver driver = new FormDriver(prepare: board => record.CopyTo(board.InternalEeprom, 0)))
+        using (FormDriver driver = FormDriver.Connected(board => record.CopyTo(board.InternalEeprom, 0)))
         {
-            driver.Tick();
 
             Assert.Equal("EEPROM Programmed YES!", driver.Text("label_EEPROM_Programmed"));
             Assert.Equal(new[] { "TUB00130", "3/14/26", "2", "50", "4", "7", "3", "6", "8", "12345-54322", "2", "1" },
@@ -366,9 +380,8 @@ public class JobTests
     [Fact]
     public void Job18_StoredSerialNumbersLockTheBox()
     {
-        using (FormDriver driver = new FormDriver())
+        using (FormDriver driver = FormDriver.Connected())
         {
-            driver.Tick();
             Assert.Equal("No Serial #'s", driver.Text("textBox_SerialNum"));
 
             driver.Set("textBox_SerialNum", "12345-67890");
@@ -392,9 +405,8 @@ public class JobTests
     {
         // the stored limits at 0x44: kV count 0xC000, uA count 0x2000, power count 0x18000000
         byte[] limits = { 0x00, 0xC0, 0xFF, 0xFF, 0x00, 0x20, 0x00, 0x00, 0x00, 0x18 };
-        using (FormDriver driver = new FormDriver(prepare: board => limits.CopyTo(board.InternalEeprom, 0x44)))
+        using (FormDriver driver = FormDriver.Connected(board => limits.CopyTo(board.InternalEeprom, 0x44)))
         {
-            driver.Tick();
             driver.Set("textBox_EEAddress", "41");
             driver.Set("textBox_EEData", "5A");
             driver.Click("button_IntEEWrite");
@@ -416,9 +428,8 @@ public class JobTests
     [Fact]
     public void Job20_ExternalEepromByteAndPageRead()
     {
-        using (FormDriver driver = new FormDriver())
+        using (FormDriver driver = FormDriver.Connected())
         {
-            driver.Tick();
             driver.Set("textBox_EEAddress", "12345");
             driver.Set("textBox_EEData", "A5");
             driver.Click("button_ExtEEWrite");
@@ -440,9 +451,8 @@ public class JobTests
     [Fact]
     public void Job21_IdMemoryByteAndReadAll()
     {
-        using (FormDriver driver = new FormDriver())
+        using (FormDriver driver = FormDriver.Connected())
         {
-            driver.Tick();
             driver.Set("textBox_EEAddress", "F3");
             driver.Set("textBox_EEData", "3C");
             driver.Click("button_ExtEEIDWrite");
@@ -462,9 +472,8 @@ public class JobTests
     [Fact]
     public void Job22_MonitorExtrasShowDifferencesAndTheEventIndex()
     {
-        using (FormDriver driver = new FormDriver())
+        using (FormDriver driver = FormDriver.Connected())
         {
-            driver.Tick();
             for (int i = 0; i < 4; i++)
                 driver.Click("button_XRaysOn1");
             driver.Tick();
@@ -472,30 +481,6 @@ public class JobTests
             Assert.Equal("2", driver.Text("textBox_EventIdx"));
             Assert.Equal(new[] { "0", "0", "0.0", "0.0" },
                 new[] { "textBox_MaxKVDiff", "textBox_MaxUADiff", "textBox_KVAvg", "textBox_UAAvg" }.Select(driver.Text));
-        }
-    }
-
-    [Theory]
-    [InlineData("button_i2c", "button_SendV1")]
-    [InlineData("button_spi", "button_SendV1")]
-    public void Job13_AardvarkTakesOverOnceTheUsbLinkIsGone(string modeButton, string sendButton)
-    {
-        using (FormDriver driver = new FormDriver(prepare: board => { board.KvCount = 43691; board.InternalEeprom[0x05] = 9; }))
-        {
-            driver.Tick();
-            driver.Click(modeButton);
-            FTDI.CableAttached = false;
-            TotalPhase.AardvarkApi.Attached = true;
-            driver.Tick(times: 3);
-
-            Assert.Equal("I2C/SPI Serial: 2237979999", driver.Text("label_USBSerial"));
-            Assert.Equal("50.0", driver.Text("numericUpDown_SetKV"));
-            Assert.Equal("9", driver.Text("textBox_TubeTargetType"));
-
-            driver.Set("numericUpDown_SetKV", "40");
-            driver.Click(sendButton);
-            Assert.Equal(34953, driver.Board.KvCount);
-            Assert.Equal(Color.White, driver.BackColor("numericUpDown_SetKV"));
         }
     }
 }

@@ -10,17 +10,10 @@ using Xunit;
 
 public class RuleTests
 {
-    private static FormDriver Connected(Action<Stubs.SimulatedBoard> prepare = null)
-    {
-        FormDriver driver = new FormDriver(prepare: prepare);
-        driver.Tick();
-        return driver;
-    }
-
     [Fact]
     public void CycleBoxTakesBlankOrZeroAsEndlessAndCapsAt255()
     {
-        using (FormDriver driver = Connected())
+        using (FormDriver driver = FormDriver.Connected())
         {
             driver.Set("textBox_TimerCycles", "abc");
             Assert.Equal("Cycle Box is not a number.", FormDriver.Message(() => driver.Click("button_timerOnOff1")));
@@ -53,7 +46,7 @@ public class RuleTests
         Environment.CurrentDirectory = folder;
         try
         {
-            using (FormDriver driver = Connected())
+            using (FormDriver driver = FormDriver.Connected())
             {
                 Assert.Equal("Need Tube Number", FormDriver.Message(() => driver.Click("button_datalogging1")));
                 Assert.False(driver.Get<Timer>("timer1_datalog").Enabled);
@@ -83,7 +76,7 @@ public class RuleTests
     [InlineData("12345-6789x", "Power Supply Number not all numbers.")]
     public void SerialNumbersMustBeFiveDigitsAHyphenAndFiveDigits(string entry, string message)
     {
-        using (FormDriver driver = Connected())
+        using (FormDriver driver = FormDriver.Connected())
         {
             driver.Set("textBox_SerialNum", entry);
             Assert.Equal(message, FormDriver.Message(() => driver.KeyPress("textBox_SerialNum", '\r')));
@@ -95,7 +88,7 @@ public class RuleTests
     public void SerialBoxUnlocksOnlyAfterSAndYes()
     {
         byte[] record = { (byte)'A', 1, 1, 1, 1, 1, 1, 1, 7, 1, 1, 1, 0x39, 0x30, 0, 0x32, 0xD4, 0, 1, 1 };
-        using (FormDriver driver = Connected(board => record.CopyTo(board.InternalEeprom, 0)))
+        using (FormDriver driver = FormDriver.Connected(board => record.CopyTo(board.InternalEeprom, 0)))
         {
             TextBox box = driver.Get<TextBox>("textBox_SerialNum");
             MouseEventArgs doubleClick = new MouseEventArgs(MouseButtons.Left, 2, 0, 0, 0);
@@ -117,7 +110,7 @@ public class RuleTests
     [Fact]
     public void ShutdownDelayIsOneByteForFirmware6()
     {
-        using (FormDriver driver = Connected(board => { board.InternalEeprom[0x08] = 6; board.UsbShutdownDelay = 200; }))
+        using (FormDriver driver = FormDriver.Connected(board => { board.InternalEeprom[0x08] = 6; board.UsbShutdownDelay = 200; }))
         {
             Assert.Equal("200", driver.Text("textBox_USBShutDownTime"));
             driver.Set("textBox_USBShutDownTime", "300");
@@ -130,7 +123,7 @@ public class RuleTests
     [Fact]
     public void AardvarkDetachedWhileOpenClosesItAndGreysTheControls()
     {
-        using (FormDriver driver = Connected())
+        using (FormDriver driver = FormDriver.Connected())
         {
             driver.Click("button_i2c");
             FTDI.CableAttached = false;
