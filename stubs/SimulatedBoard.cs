@@ -34,8 +34,16 @@ namespace Stubs
         /// Counts the times the beam was switched on.
         /// </summary>
         public UInt32 EventIndex;
+        /// <summary>
+        /// The raw temperature count, 178 (25.0 C) on a new board. Set by a test or a harness.
+        /// </summary>
+        public UInt16 TemperatureRaw = 178;
+        /// <summary>
+        /// The kV and uA differences that the board reports. Set by a test or a harness.
+        /// </summary>
+        public UInt16 KvDifference;
+        public UInt16 UaDifference;
 
-        private const byte TEMPERATURE_RAW = 178; // 25.0 C
         private const int TUBE_RECORD_SIZE = 0x14;
 
         private static byte[] Erased(int size)
@@ -79,8 +87,7 @@ namespace Stubs
                 case 0x43: // GET_ALL_SET_POINTS_HI
                     return Reply(frame[1], (byte)KvCount, (byte)(KvCount >> 8), (byte)UaCount, (byte)(UaCount >> 8), (byte)(Beam ? 1 : 0));
                 case 0x80: // GET_ALL_GOOD_TO_GO_HI
-                    // While the beam is on the monitored counts are the set points, so the
-                    // differences [12..15] stay 0.
+                    // While the beam is on the monitored counts are the set points.
                     UInt16 kv = Beam ? KvCount : (UInt16)0;
                     UInt16 ua = Beam ? UaCount : (UInt16)0;
                     byte[] monitor = new byte[16];
@@ -89,9 +96,14 @@ namespace Stubs
                     monitor[2] = (byte)ua;
                     monitor[3] = (byte)(ua >> 8);
                     monitor[4] = (byte)(InterlockOpen ? 1 : 0);
-                    monitor[5] = TEMPERATURE_RAW;
+                    monitor[5] = (byte)TemperatureRaw;
+                    monitor[6] = (byte)(TemperatureRaw >> 8);
                     monitor[7] = (byte)(Beam ? 1 : 0);
                     monitor[8] = (byte)(Beam ? 1 : 0);
+                    monitor[9] = (byte)KvDifference;
+                    monitor[10] = (byte)(KvDifference >> 8);
+                    monitor[11] = (byte)UaDifference;
+                    monitor[12] = (byte)(UaDifference >> 8);
                     monitor[13] = (byte)EventIndex;
                     monitor[14] = (byte)(EventIndex >> 8);
                     monitor[15] = (byte)(EventIndex >> 16);

@@ -71,11 +71,12 @@ public class JobTests
     [Fact]
     public void Job03_MonitorShowsReadingsAndTheInterlock()
     {
-        using (FormDriver driver = FormDriver.Connected(board => { board.KvCount = 43691; board.UaCount = 36700; }))
+        using (FormDriver driver = FormDriver.Connected(board => { board.KvCount = 43691; board.UaCount = 36700; board.TemperatureRaw = 210; }))
         {
             driver.Click("button_XRaysOn1");
             driver.Tick();
-            Assert.Equal(new[] { "50.0", "700.0", "25.0", "KV ON", "UA ON" },
+            // (210 - 98.3) / 3.19 = 35.0
+            Assert.Equal(new[] { "50.0", "700.0", "35.0", "KV ON", "UA ON" },
                 new[] { "textBox_MonV", "textBox_MonI", "textBox_Temp", "label_KVState", "label_UAState" }.Select(driver.Text));
 
             driver.Board.InterlockOpen = true;
@@ -474,13 +475,25 @@ public class JobTests
     {
         using (FormDriver driver = FormDriver.Connected())
         {
+            string[] boxes = { "textBox_MaxKVDiff", "textBox_MaxUADiff", "textBox_KVAvg", "textBox_UAAvg" };
             for (int i = 0; i < 4; i++)
                 driver.Click("button_XRaysOn1");
+            driver.Board.KvDifference = 300;
+            driver.Board.UaDifference = 500;
+            driver.Tick();
+            driver.Board.KvDifference = 20;
+            driver.Board.UaDifference = 40;
             driver.Tick();
 
             Assert.Equal("2", driver.Text("textBox_EventIdx"));
-            Assert.Equal(new[] { "0", "0", "0.0", "0.0" },
-                new[] { "textBox_MaxKVDiff", "textBox_MaxUADiff", "textBox_KVAvg", "textBox_UAAvg" }.Select(driver.Text));
+            Assert.Equal(new[] { "300", "500", "20.0", "40.0" }, boxes.Select(driver.Text));
+
+            // The maxima start again from the current differences once the board is reconnected.
+            FTDI.CableAttached = false;
+            driver.Tick(times: 2);
+            FTDI.CableAttached = true;
+            driver.Tick();
+            Assert.Equal(new[] { "20", "40", "20.0", "40.0" }, boxes.Select(driver.Text));
         }
     }
 }
