@@ -333,7 +333,8 @@ namespace _12WattController_NET
         /// <summary>
         /// Opens by serial number and then applies 57600 baud, 8N1, no flow control and the
         /// timeouts, in that order. Each step runs only if the one before it succeeded. device_is
-        /// is set only after every step passes, so a partial open leaves the form unconnected.
+        /// is set only after every step passes, so a partial open closes the device again and
+        /// leaves the form unconnected.
         /// </summary>
         private void Open_USB_Port1()
         {
@@ -352,6 +353,7 @@ namespace _12WattController_NET
                 if (ftStatus != FTDI.FT_STATUS.FT_OK)
                 {
                     MessageBox.Show("Failed to set baud rate (error " + ftStatus.ToString() + ")");
+                    myFtdiDevice1.Close();
                 }
                 else
                 {
@@ -360,6 +362,7 @@ namespace _12WattController_NET
                     if (ftStatus != FTDI.FT_STATUS.FT_OK)
                     {
                         MessageBox.Show("Failed to set data characteristics (error " + ftStatus.ToString() + ")");
+                        myFtdiDevice1.Close();
                     }
                     else
                     {
@@ -368,6 +371,7 @@ namespace _12WattController_NET
                         if (ftStatus != FTDI.FT_STATUS.FT_OK)
                         {
                             MessageBox.Show("Failed to set timeouts (error " + ftStatus.ToString() + ")");
+                            myFtdiDevice1.Close();
                         }
                         else
                         {
@@ -376,6 +380,7 @@ namespace _12WattController_NET
                             if (ftStatus != FTDI.FT_STATUS.FT_OK)
                             {
                                 MessageBox.Show("Failed to set flow control (error " + ftStatus.ToString() + ")");
+                                myFtdiDevice1.Close();
                             }
                             else
                             {
@@ -1443,7 +1448,7 @@ namespace _12WattController_NET
         private void get_serial_numbers()
         {
             outgoing_packet1[0] = 0x1B;
-            outgoing_packet1[1] = GET_ALL_SET_POINTS_HI;
+            outgoing_packet1[1] = GET_TUBE_SERIAL_NUMBERS;
             outgoing_packet1[2] = 00;
             check_serial_numbers = true;
 
@@ -1738,7 +1743,7 @@ namespace _12WattController_NET
                 test[2] = 1; // number of bytes
                 test[3] = 1; // turn it on
                 waitfordata1 = 1;
-                Serial_ByteOut1(test, 4, 1);
+                Serial_ByteOut1(test, 4, 4);
                 waitfordata1 = 0;
                 tube1_is_on = 1;
                 button_XRaysOn1.Text = "XRay Disable";
@@ -1758,7 +1763,7 @@ namespace _12WattController_NET
                 test[2] = 1; // number of bytes
                 test[3] = 0; // turn it off
                 waitfordata1 = 1;
-                Serial_ByteOut1(test, 4, 1);
+                Serial_ByteOut1(test, 4, 4);
                 waitfordata1 = 0;
                 tube1_is_on = 0;
                 button_XRaysOn1.Text = "XRay Enable";
@@ -1787,7 +1792,7 @@ namespace _12WattController_NET
             test[3] = 0; // turn it off
 
             waitfordata1 = 1;
-            Serial_ByteOut1(test, 4, 1);
+            Serial_ByteOut1(test, 4, 4);
             waitfordata1 = 0;
 
             // The interval is read again here, so a changed off time applies from the next cycle.
@@ -1823,7 +1828,7 @@ namespace _12WattController_NET
                 test[2] = 1; // number of bytes
                 test[3] = 0; // turn it off
                 waitfordata1 = 1;
-                Serial_ByteOut1(test, 4, 1);
+                Serial_ByteOut1(test, 4, 4);
                 waitfordata1 = 0;
                 tube1_is_on = 0;
                 button_XRaysOn1.Text = "XRay Enable";
@@ -1837,7 +1842,7 @@ namespace _12WattController_NET
                 test[2] = 1; // number of bytes
                 test[3] = 1; // turn it on
                 waitfordata1 = 1;
-                Serial_ByteOut1(test, 4, 1);
+                Serial_ByteOut1(test, 4, 4);
                 waitfordata1 = 0;
                 timer1_On.Interval = Convert.ToInt16(textBox_TimerOn1.Text) * 1000;
                 timer1_Off.Stop();

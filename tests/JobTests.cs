@@ -307,6 +307,12 @@ public class JobTests
             driver.Click("button_SendV1");
             Assert.Equal(34953, driver.Board.KvCount);
             Assert.Equal(Color.White, driver.BackColor("numericUpDown_SetKV"));
+
+            // The timer's beam commands read the board's whole echo, which colours the XRay button.
+            driver.Click("button_timerOnOff1");
+            Assert.Equal(Color.Red, driver.BackColor("button_XRaysOn1"));
+            driver.Click("button_timerOnOff1");
+            Assert.Equal(Color.LightGray, driver.BackColor("button_XRaysOn1"));
         }
     }
 
