@@ -1082,18 +1082,18 @@ namespace _12WattController_NET
                         // In this reply each serial number takes 3 bytes, little-endian, so the
                         // largest value that fits is 16777215. Both are shown as NNNNN-NNNNN.
                         temp1 = 0;
-                        temp1 += (uint)incoming_packet1[17];
+                        temp1 += incoming_packet1[17];
                         temp1 <<= 8;
-                        temp1 += (uint)incoming_packet1[16];
+                        temp1 += incoming_packet1[16];
                         temp1 <<= 8;
-                        temp1 += (uint)incoming_packet1[15];
+                        temp1 += incoming_packet1[15];
 
                         temp2 = 0;
-                        temp2 += (uint)incoming_packet1[20];
+                        temp2 += incoming_packet1[20];
                         temp2 <<= 8;
-                        temp2 += (uint)incoming_packet1[19];
+                        temp2 += incoming_packet1[19];
                         temp2 <<= 8;
-                        temp2 += (uint)incoming_packet1[18];
+                        temp2 += incoming_packet1[18];
 
                         textBox_SerialNum.Text = temp1.ToString("00000") + "-" + temp2.ToString("00000");
                         // A match is checked only on the reply to the store command. When the
@@ -1242,7 +1242,7 @@ namespace _12WattController_NET
                         button_analog.BackColor = Color.LightGreen;
                         button_i2c.BackColor = Color.Tan;
                         button_spi.BackColor = Color.Tan;
-                        control_type = (byte)NONE;
+                        control_type = NONE;
                     }
                     Application.DoEvents();
                     break;
@@ -1421,7 +1421,7 @@ namespace _12WattController_NET
                 if (waitfordata1 == 0)
                 {
                     check_lockout = true;
-                    Serial_ByteOut1(outgoing_packet1, (ushort)3, (ushort)19);
+                    Serial_ByteOut1(outgoing_packet1, 3, 19);
                 }
             }
             else
@@ -1429,7 +1429,7 @@ namespace _12WattController_NET
                 if (waitfordata1 == 0)
                 {
                     check_lockout = true;
-                    Serial_ByteOut1(outgoing_packet1, (ushort)3, (ushort)11);
+                    Serial_ByteOut1(outgoing_packet1, 3, 11);
                 }
             }
 
@@ -1455,7 +1455,7 @@ namespace _12WattController_NET
             // waitfordata1 brackets each exchange so the monitor tick does not send a poll into
             // it.
             waitfordata1 = 1;
-            Serial_ByteOut1(outgoing_packet1, (ushort)3, (ushort)12);
+            Serial_ByteOut1(outgoing_packet1, 3, 12);
             waitfordata1 = 0;
             check_serial_numbers = false;
         }
@@ -1466,7 +1466,7 @@ namespace _12WattController_NET
             outgoing_packet1[1] = GET_FW_VERSION;
             outgoing_packet1[2] = 00;
             waitfordata1 = 1;
-            Serial_ByteOut1(outgoing_packet1, (ushort)3, (ushort)5);
+            Serial_ByteOut1(outgoing_packet1, 3, 5);
             waitfordata1 = 0;
         }
 
@@ -1476,7 +1476,7 @@ namespace _12WattController_NET
             outgoing_packet1[1] = GET_ALL_SET_POINTS_HI;
             outgoing_packet1[2] = 00;
             waitfordata1 = 1;
-            Serial_ByteOut1(outgoing_packet1, (ushort)3, (ushort)8);
+            Serial_ByteOut1(outgoing_packet1, 3, 8);
             waitfordata1 = 0;
 
         }
@@ -1489,7 +1489,7 @@ namespace _12WattController_NET
 
             waitfordata1 = 1;
             // The tube-data reply is 23 bytes and ends with the pull-up mode at [22].
-            Serial_ByteOut1(outgoing_packet1, (ushort)3, (ushort)23);
+            Serial_ByteOut1(outgoing_packet1, 3, 23);
             waitfordata1 = 0;
         }
 
@@ -1500,7 +1500,7 @@ namespace _12WattController_NET
             outgoing_packet1[2] = 00;
 
             waitfordata1 = 1;
-            Serial_ByteOut1(outgoing_packet1, (ushort)3, (ushort)4);
+            Serial_ByteOut1(outgoing_packet1, 3, 4);
             waitfordata1 = 0;
         }
 
@@ -1511,7 +1511,7 @@ namespace _12WattController_NET
             outgoing_packet1[2] = 00;
 
             waitfordata1 = 1;
-            Serial_ByteOut1(outgoing_packet1, (ushort)3, (ushort)4);
+            Serial_ByteOut1(outgoing_packet1, 3, 4);
             waitfordata1 = 0;
         }
 
@@ -1524,13 +1524,13 @@ namespace _12WattController_NET
             if (version > 6)
             {
                 waitfordata1 = 1;
-                Serial_ByteOut1(outgoing_packet1, (ushort)3, (ushort)5);
+                Serial_ByteOut1(outgoing_packet1, 3, 5);
                 waitfordata1 = 0;
             }
             else
             {
                 waitfordata1 = 1;
-                Serial_ByteOut1(outgoing_packet1, (ushort)3, (ushort)4);
+                Serial_ByteOut1(outgoing_packet1, 3, 4);
                 waitfordata1 = 0;
             }
         }
@@ -1575,7 +1575,7 @@ namespace _12WattController_NET
                 outgoing_packet1[3] = lower_byte;
                 outgoing_packet1[4] = upper_byte;
                 waitfordata1 = 1;
-                Serial_ByteOut1(outgoing_packet1, (ushort)5, (ushort)5);
+                Serial_ByteOut1(outgoing_packet1, 5, 5);
                 waitfordata1 = 0;
             }
 
@@ -1600,7 +1600,7 @@ namespace _12WattController_NET
             outgoing_packet1[3] = lower_byte;
             outgoing_packet1[4] = upper_byte;
             waitfordata1 = 1;
-            Serial_ByteOut1(outgoing_packet1, (ushort)5, (ushort)5);
+            Serial_ByteOut1(outgoing_packet1, 5, 5);
             waitfordata1 = 0;
             label_Focus.Focus();
         }
@@ -1642,7 +1642,7 @@ namespace _12WattController_NET
                 outgoing_packet1[3] = lower_byte;
                 outgoing_packet1[4] = upper_byte;
                 waitfordata1 = 1;
-                Serial_ByteOut1(outgoing_packet1, (ushort)5, (ushort)5);
+                Serial_ByteOut1(outgoing_packet1, 5, 5);
                 waitfordata1 = 0;
              }
 
@@ -1661,7 +1661,7 @@ namespace _12WattController_NET
             outgoing_packet1[3] = lower_byte;
             outgoing_packet1[4] = upper_byte;
             waitfordata1 = 1;
-            Serial_ByteOut1(outgoing_packet1, (ushort)5, (ushort)5);
+            Serial_ByteOut1(outgoing_packet1, 5, 5);
             waitfordata1 = 0;
             label_Focus.Focus();
         }
@@ -1688,7 +1688,7 @@ namespace _12WattController_NET
             // agree.
             if (tube1_is_on > 0) outgoing_packet1[3] = 1; else outgoing_packet1[3] = 0;
             waitfordata1 = 1;
-            Serial_ByteOut1(outgoing_packet1, (ushort)4, (ushort)4);
+            Serial_ByteOut1(outgoing_packet1, 4, 4);
             waitfordata1 = 0;
             label_Focus.Focus();
         }
@@ -2072,7 +2072,7 @@ namespace _12WattController_NET
                         outgoing_packet1[22] = temp_val;
 
                         waitfordata1 = 1;
-                        Serial_ByteOut1(outgoing_packet1, (ushort)23, (ushort)23);
+                        Serial_ByteOut1(outgoing_packet1, 23, 23);
                         waitfordata1 = 0;
                     }
                 }
@@ -2107,7 +2107,7 @@ namespace _12WattController_NET
             outgoing_packet1[2] = 1; // number of bytes
             outgoing_packet1[3] = 1; // analog control
             waitfordata1 = 1;
-            Serial_ByteOut1(outgoing_packet1, (ushort)4, (ushort)4);
+            Serial_ByteOut1(outgoing_packet1, 4, 4);
             waitfordata1 = 0;
             label_Focus.Focus();
         }
@@ -2119,7 +2119,7 @@ namespace _12WattController_NET
             outgoing_packet1[2] = 1; // number of bytes
             outgoing_packet1[3] = 2; // i2c control
             waitfordata1 = 1;
-            Serial_ByteOut1(outgoing_packet1, (ushort)4, (ushort)4);
+            Serial_ByteOut1(outgoing_packet1, 4, 4);
             waitfordata1 = 0;
             label_Focus.Focus();
         }
@@ -2150,7 +2150,7 @@ namespace _12WattController_NET
                     outgoing_packet1[2] = 1; // number of bytes
                     if (tube1_is_on > 0) outgoing_packet1[3] = 1; else outgoing_packet1[3] = 0;
                     waitfordata1 = 1;
-                    Serial_ByteOut1(outgoing_packet1, (ushort)4, (ushort)4);
+                    Serial_ByteOut1(outgoing_packet1, 4, 4);
                     waitfordata1 = 0;
                 }
 
@@ -2193,7 +2193,7 @@ namespace _12WattController_NET
             outgoing_packet1[4] = 1; // number of bytes to write
             outgoing_packet1[5] = targ;
             waitfordata1 = 1;
-            Serial_ByteOut1(outgoing_packet1, (ushort)6, (ushort)6);
+            Serial_ByteOut1(outgoing_packet1, 6, 6);
             waitfordata1 = 0;
             label_Focus.Focus();
         }
@@ -2205,7 +2205,7 @@ namespace _12WattController_NET
             outgoing_packet1[2] = 1; // number of bytes
             outgoing_packet1[3] = 3; // spi control
             waitfordata1 = 1;
-            Serial_ByteOut1(outgoing_packet1, (ushort)4, (ushort)4);
+            Serial_ByteOut1(outgoing_packet1, 4, 4);
             waitfordata1 = 0;
             label_Focus.Focus();
         }
@@ -2222,7 +2222,7 @@ namespace _12WattController_NET
             outgoing_packet1[3] = m;
             outgoing_packet1[4] = 1;
             waitfordata1 = 1;
-            Serial_ByteOut1(outgoing_packet1, (ushort)5, (ushort)6);
+            Serial_ByteOut1(outgoing_packet1, 5, 6);
             waitfordata1 = 0;
             label_Focus.Focus();
         }
@@ -2244,7 +2244,7 @@ namespace _12WattController_NET
                 outgoing_packet1[3] = m;
                 outgoing_packet1[4] = 16;
                 waitfordata1 = 1;
-                Serial_ByteOut1(outgoing_packet1, (ushort)5, (ushort)21);
+                Serial_ByteOut1(outgoing_packet1, 5, 21);
                 waitfordata1 = 0;
                 m += 16;
             }
@@ -2263,7 +2263,7 @@ namespace _12WattController_NET
             outgoing_packet1[4] = 1;
             outgoing_packet1[5] = n;
             waitfordata1 = 1;
-            Serial_ByteOut1(outgoing_packet1, (ushort)6, (ushort)6);
+            Serial_ByteOut1(outgoing_packet1, 6, 6);
             waitfordata1 = 0;
             label_Focus.Focus();
         }
@@ -2280,7 +2280,7 @@ namespace _12WattController_NET
             outgoing_packet1[5] = (byte)(m >> 16);
             outgoing_packet1[6] = 1;
             waitfordata1 = 1;
-            Serial_ByteOut1(outgoing_packet1, (ushort)7, (ushort)8);
+            Serial_ByteOut1(outgoing_packet1, 7, 8);
             waitfordata1 = 0;
             label_Focus.Focus();
         }
@@ -2309,7 +2309,7 @@ namespace _12WattController_NET
                 outgoing_packet1[5] = (byte)(m >> 16);
                 outgoing_packet1[6] = 16;
                 waitfordata1 = 1;
-                Serial_ByteOut1(outgoing_packet1, (ushort)7, (ushort)23);
+                Serial_ByteOut1(outgoing_packet1, 7, 23);
                 waitfordata1 = 0;
                 m += 16;
             }
@@ -2336,7 +2336,7 @@ namespace _12WattController_NET
                 outgoing_packet1[5] = (byte)(m >> 16);
                 outgoing_packet1[6] = 16;
                 waitfordata1 = 1;
-                Serial_ByteOut1(outgoing_packet1, (ushort)7, (ushort)23);
+                Serial_ByteOut1(outgoing_packet1, 7, 23);
                 waitfordata1 = 0;
                 m += 16;
             }
@@ -2359,7 +2359,7 @@ namespace _12WattController_NET
             outgoing_packet1[6] = 1;
             outgoing_packet1[7] = n;
             waitfordata1 = 1;
-            Serial_ByteOut1(outgoing_packet1, (ushort)8, (ushort)8);
+            Serial_ByteOut1(outgoing_packet1, 8, 8);
             waitfordata1 = 0;
             label_Focus.Focus();
         }
@@ -2376,7 +2376,7 @@ namespace _12WattController_NET
             outgoing_packet1[5] = (byte)(m >> 16);
             outgoing_packet1[6] = 1;
             waitfordata1 = 1;
-            Serial_ByteOut1(outgoing_packet1, (ushort)7, (ushort)8);
+            Serial_ByteOut1(outgoing_packet1, 7, 8);
             waitfordata1 = 0;
             label_Focus.Focus();
         }
@@ -2398,7 +2398,7 @@ namespace _12WattController_NET
                 outgoing_packet1[5] = (byte)(m >> 16);
                 outgoing_packet1[6] = 16;
                 waitfordata1 = 1;
-                Serial_ByteOut1(outgoing_packet1, (ushort)7, (ushort)23);
+                Serial_ByteOut1(outgoing_packet1, 7, 23);
                 waitfordata1 = 0;
                 m += 16;
             }
@@ -2421,7 +2421,7 @@ namespace _12WattController_NET
             outgoing_packet1[6] = 1;
             outgoing_packet1[7] = n;
             waitfordata1 = 1;
-            Serial_ByteOut1(outgoing_packet1, (ushort)8, (ushort)8);
+            Serial_ByteOut1(outgoing_packet1, 8, 8);
             waitfordata1 = 0;
             label_Focus.Focus();
         }
@@ -2440,7 +2440,7 @@ namespace _12WattController_NET
                 outgoing_packet1[3] = 0;
             }
             waitfordata1 = 1;
-            Serial_ByteOut1(outgoing_packet1, (ushort)4, (ushort)4);
+            Serial_ByteOut1(outgoing_packet1, 4, 4);
             waitfordata1 = 0;
             label_Focus.Focus();
         }
@@ -2459,7 +2459,7 @@ namespace _12WattController_NET
                 outgoing_packet1[3] = 1;
             }
             waitfordata1 = 1;
-            Serial_ByteOut1(outgoing_packet1, (ushort)4, (ushort)4);
+            Serial_ByteOut1(outgoing_packet1, 4, 4);
             waitfordata1 = 0;
             label_Focus.Focus();
         }
@@ -2478,7 +2478,7 @@ namespace _12WattController_NET
                 outgoing_packet1[3] = (byte)result;
                 outgoing_packet1[4] = (byte)(result >> 8);
                 waitfordata1 = 1;
-                Serial_ByteOut1(outgoing_packet1, (ushort)5, (ushort)5);
+                Serial_ByteOut1(outgoing_packet1, 5, 5);
                 waitfordata1 = 0;
             }
             else
@@ -2489,7 +2489,7 @@ namespace _12WattController_NET
                 outgoing_packet1[2] = 1; // number of bytes
                 outgoing_packet1[3] = (byte)result;
                 waitfordata1 = 1;
-                Serial_ByteOut1(outgoing_packet1, (ushort)4, (ushort)4);
+                Serial_ByteOut1(outgoing_packet1, 4, 4);
                 waitfordata1 = 0;
             }
             label_Focus.Focus();
