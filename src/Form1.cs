@@ -421,7 +421,7 @@ namespace _12WattController_NET
                     TotalPhase.AardvarkApi.aa_spi_configure(handle, (AardvarkSpiPolarity)(mode >> 1), (AardvarkSpiPhase)(mode & 1), AardvarkSpiBitorder.AA_SPI_BITORDER_MSB);
 
                     // Bitrate select
-                    bitrate = TotalPhase.AardvarkApi.aa_i2c_bitrate(handle, 100);
+                    bitrate = TotalPhase.AardvarkApi.aa_i2c_bitrate(handle, I2C_BITRATE);
                     output = String.Format("Bitrate set to {0} kHz", bitrate);
                     device_is = AARDVARK;
                     Complete_Initialization();
@@ -449,7 +449,7 @@ namespace _12WattController_NET
                     TotalPhase.AardvarkApi.aa_spi_configure(handle, (AardvarkSpiPolarity)(mode >> 1), (AardvarkSpiPhase)(mode & 1), AardvarkSpiBitorder.AA_SPI_BITORDER_MSB);
 
                     // Bitrate select
-                    bitrate = TotalPhase.AardvarkApi.aa_spi_bitrate(handle, 100);
+                    bitrate = TotalPhase.AardvarkApi.aa_spi_bitrate(handle, SPI_BITRATE);
                     output = String.Format("Bitrate set to {0} kHz", bitrate);
                     device_is = AARDVARK;
                     Complete_Initialization();
@@ -1563,7 +1563,7 @@ namespace _12WattController_NET
                 // Converts uA to the controller's 16-bit set-point count. 250 uA is full scale and
                 // ADC_SCALE is counts per unit, 13107.2 = 65536 / 5. For example, 700 uA gives 700
                 // / 250 × 13107.2 = 36700.16, which is sent as 36700.
-                NewAmps /= 250; // since this is the scaling constant for the UA
+                NewAmps /= UA_SCALE; // since this is the scaling constant for the UA
                 NewAmps *= ADC_SCALE; // take into account the 16 bit ADC
                 if(NewAmps>65535) NewAmps=65535;
                 wholeamps = Convert.ToUInt16(NewAmps);
@@ -1585,7 +1585,7 @@ namespace _12WattController_NET
             // Converts kV to the 16-bit set-point count with 15 kV per unit. For example, 50 kV
             // gives 50 / 15 × 13107.2 = 43690.67, which Convert.ToUInt16 rounds to 43691 and sends
             // low byte first.
-            NewVolts /= 15; // since this is the scaling constant for the KV
+            NewVolts /= KV_SCALE; // since this is the scaling constant for the KV
             NewVolts *= ADC_SCALE; // take into account the 16 bit ADC
             // Clamps to 65535 so that Convert.ToUInt16 cannot throw on an oversize value.
             if(NewVolts>65535) NewVolts=65535;
@@ -1630,7 +1630,7 @@ namespace _12WattController_NET
                 NewPower = MAXPOWER;
                 numericUpDown_SetKV.Text = NewVolts.ToString("0.0");
 
-                NewVolts /= 15; // since this is the scaling constant for the KV
+                NewVolts /= KV_SCALE; // since this is the scaling constant for the KV
                 NewVolts *= ADC_SCALE; // take into account the 16 bit ADC
                 if(NewVolts>65535) NewVolts=65535;
                 wholevolts = Convert.ToUInt16(NewVolts);
@@ -1649,7 +1649,7 @@ namespace _12WattController_NET
             textBox_PowerVal.Text = NewPower.ToString("0.0");
             numericUpDown_SetUA.Text = NewAmps.ToString("0.0");
 
-            NewAmps /= 250; // since this is the scaling constant for the UA
+            NewAmps /= UA_SCALE; // since this is the scaling constant for the UA
             NewAmps *= ADC_SCALE; // take into account the 16 bit ADC
             if(NewAmps>65535) NewAmps=65535;
             wholeamps = Convert.ToUInt16(NewAmps);
@@ -2117,7 +2117,7 @@ namespace _12WattController_NET
             outgoing_packet1[0] = 0x1B; // header
             outgoing_packet1[1] = SET_CONTROL_MODE;
             outgoing_packet1[2] = 1; // number of bytes
-            outgoing_packet1[3] = 2; // i2c control
+            outgoing_packet1[3] = CONTROL_I2C; // i2c control
             waitfordata1 = 1;
             Serial_ByteOut1(outgoing_packet1, 4, 4);
             waitfordata1 = 0;
@@ -2203,7 +2203,7 @@ namespace _12WattController_NET
             outgoing_packet1[0] = 0x1B; // header
             outgoing_packet1[1] = SET_CONTROL_MODE;
             outgoing_packet1[2] = 1; // number of bytes
-            outgoing_packet1[3] = 3; // spi control
+            outgoing_packet1[3] = CONTROL_SPI; // spi control
             waitfordata1 = 1;
             Serial_ByteOut1(outgoing_packet1, 4, 4);
             waitfordata1 = 0;
