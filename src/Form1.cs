@@ -405,9 +405,9 @@ namespace _12WattController_NET
                 if (handle <= 0)
                 {
                     output = String.Format("Unable to open Aardvark device on port {0}", port);
-                    DialogResult answer = MessageBox.Show(output, "", MessageBoxButtons.YesNo);
+                    MessageBox.Show(output, "", MessageBoxButtons.YesNo);
                     output = String.Format("error: {0}", TotalPhase.AardvarkApi.aa_status_string(handle));
-                    answer = MessageBox.Show(output, "", MessageBoxButtons.YesNo);
+                    MessageBox.Show(output, "", MessageBoxButtons.YesNo);
                 }
                 else
                 {
@@ -435,9 +435,9 @@ namespace _12WattController_NET
                 if (handle <= 0)
                 {
                     output = String.Format("Unable to open Aardvark device on port {0}", port);
-                    DialogResult answer = MessageBox.Show(output, "", MessageBoxButtons.YesNo);
+                    MessageBox.Show(output, "", MessageBoxButtons.YesNo);
                     output = String.Format("error: {0}", TotalPhase.AardvarkApi.aa_status_string(handle));
-                    answer = MessageBox.Show(output, "", MessageBoxButtons.YesNo);
+                    MessageBox.Show(output, "", MessageBoxButtons.YesNo);
                 }
                 else
                 {
@@ -1707,8 +1707,7 @@ namespace _12WattController_NET
                 if(textBox_TimerCycles.Text != "")
                 {
                     int result;
-                    bool val = Int32.TryParse(textBox_TimerCycles.Text, out result);
-                    if (!val)
+                    if (!Int32.TryParse(textBox_TimerCycles.Text, out result))
                     {
                         MessageBox.Show("Cycle Box is not a number.");
                         TimerCycleCnt = 0;
@@ -1985,7 +1984,6 @@ namespace _12WattController_NET
             bool ok = true;
             new_tube_serial_num = 0;
             new_power_supply_num = 0;
-            byte temp_val;
             
 
             // The accepted form is exactly 5 digits, a hyphen, and 5 digits, 11 characters in all,
@@ -2000,8 +1998,7 @@ namespace _12WattController_NET
             }
             else
             {
-                int uu = textBox_SerialNum.Text.Length;
-                if (uu != 11)
+                if (textBox_SerialNum.Text.Length != 11)
                 {
                     MessageBox.Show("Wrong number of characters. Must be 11.");
                     ok = false;
@@ -2048,16 +2045,11 @@ namespace _12WattController_NET
                         outgoing_packet1[7] = 1;// thousands year
                         outgoing_packet1[8] = 1; // hundreds year
                         outgoing_packet1[9] = 1;// tens year
-                        temp_val = Convert.ToByte(textBox_HardWareRev.Text);
-                        outgoing_packet1[10] = temp_val;
-                        temp_val = Convert.ToByte(textBox_FirmWareRev.Text);
-                        outgoing_packet1[11] = temp_val;
-                        temp_val = Convert.ToByte(textBox_BootLoadRev.Text);
-                        outgoing_packet1[12] = temp_val;
-                        temp_val = Convert.ToByte(textBox_I2CRev.Text);
-                        outgoing_packet1[13] = temp_val;
-                        temp_val = Convert.ToByte(textBox_SPIRev.Text);
-                        outgoing_packet1[14] = temp_val;
+                        outgoing_packet1[10] = Convert.ToByte(textBox_HardWareRev.Text);
+                        outgoing_packet1[11] = Convert.ToByte(textBox_FirmWareRev.Text);
+                        outgoing_packet1[12] = Convert.ToByte(textBox_BootLoadRev.Text);
+                        outgoing_packet1[13] = Convert.ToByte(textBox_I2CRev.Text);
+                        outgoing_packet1[14] = Convert.ToByte(textBox_SPIRev.Text);
                         // Each serial is sent as 3 bytes, low byte first. Values above 16777215
                         // lose their high bits. Five digits stay within this.
                         outgoing_packet1[15] = (byte)new_tube_serial_num;
@@ -2066,10 +2058,8 @@ namespace _12WattController_NET
                         outgoing_packet1[18] = (byte)(new_power_supply_num);
                         outgoing_packet1[19] = (byte)(new_power_supply_num >> 8);
                         outgoing_packet1[20] = (byte)(new_power_supply_num >> 16);
-                        temp_val = Convert.ToByte(textBox_ControlType.Text);
-                        outgoing_packet1[21] = temp_val;
-                        temp_val = Convert.ToByte(textBox_PullUpMode.Text);
-                        outgoing_packet1[22] = temp_val;
+                        outgoing_packet1[21] = Convert.ToByte(textBox_ControlType.Text);
+                        outgoing_packet1[22] = Convert.ToByte(textBox_PullUpMode.Text);
 
                         waitfordata1 = 1;
                         Serial_ByteOut1(outgoing_packet1, 23, 23);
