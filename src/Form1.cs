@@ -778,7 +778,7 @@ namespace _12WattController_NET
         {
             double dispval;
             UInt32 temp1, temp2, temp3;
-            byte month, day, temp_year;
+            byte month, address, count, data;
             string output;
 
 
@@ -1279,19 +1279,19 @@ namespace _12WattController_NET
 
                  case INT_EE_READ:
                  case INT_EE_WRITE:
-                    month = incoming_packet1[3];
-                    day = incoming_packet1[4];
-                    temp_year = incoming_packet1[5];
-                    output = String.Format("{0,2:X2}", month);
+                    address = incoming_packet1[3];
+                    count = incoming_packet1[4];
+                    data = incoming_packet1[5];
+                    output = String.Format("{0,2:X2}", address);
                     textBox_EEAddress.Text = output;
-                    output = String.Format("{0,2:X2}", temp_year);
+                    output = String.Format("{0,2:X2}", data);
                     textBox_EEData.Text = output;
                     break;
 
                  case INT_EE_READ16:
-                    month = incoming_packet1[3];
-                    day = incoming_packet1[4];
-                    output = String.Format("{0,2:X2}", month);
+                    address = incoming_packet1[3];
+                    count = incoming_packet1[4];
+                    output = String.Format("{0,2:X2}", address);
                     textBox_EEAddress.Text = output;
                     output = String.Format("{0,3:X2} {1,2:X2} {2,2:X2} {3,2:X2} {4,2:X2} {5,2:X2} {6,2:X2} {7,2:X2} {8,2:X2} {9,2:X2} {10,2:X2} {11,2:X2} {12,2:X2} {13,2:X2} {14,2:X2} {15,2:X2} {16,2:X2}\n",
                                           incoming_packet1[3], incoming_packet1[5], incoming_packet1[6], incoming_packet1[7], incoming_packet1[8], incoming_packet1[9],
@@ -1301,42 +1301,42 @@ namespace _12WattController_NET
                     // Address 0x40 of internal EEPROM holds the stored limits. The kV and uA
                     // limits are 16-bit counts scaled like the set points, and power is a 32-bit
                     // count.
-                    if(month == 0x40) // max 
+                    if(address == 0x40) // max 
                     {
-                        UInt16 mx;
-                        mx = incoming_packet1[10];
-                        mx <<= 8;
-                        mx += incoming_packet1[9];
-                        textBox_MAXKV.Text = mx.ToString("X4");
-                        dispval = mx;
+                        UInt16 max_kv;
+                        max_kv = incoming_packet1[10];
+                        max_kv <<= 8;
+                        max_kv += incoming_packet1[9];
+                        textBox_MAXKV.Text = max_kv.ToString("X4");
+                        dispval = max_kv;
                         dispval /= ADC_SCALE;
                         dispval *= KV_SCALE;
                         textBox_MAXKVScaled.Text = dispval.ToString("0.00");
 
  
-                        UInt16 my;
-                        my = incoming_packet1[14];
-                        my <<= 8;
-                        my += incoming_packet1[13];
-                        textBox_MAXUA.Text = my.ToString("X4");
-                        dispval = my;
+                        UInt16 max_ua;
+                        max_ua = incoming_packet1[14];
+                        max_ua <<= 8;
+                        max_ua += incoming_packet1[13];
+                        textBox_MAXUA.Text = max_ua.ToString("X4");
+                        dispval = max_ua;
                         dispval /= ADC_SCALE;
                         dispval *= UA_SCALE;
                         textBox_MAXUAScaled.Text = dispval.ToString("0.00");
 
-                        int mz;
-                        mz = incoming_packet1[18];
-                        mz <<= 8;
-                        mz += incoming_packet1[17];
-                        mz <<= 8;
-                        mz += incoming_packet1[16];
-                        mz <<= 8;
-                        mz += incoming_packet1[15];
-                        textBox_MAXPOWER.Text = mz.ToString("X8");
+                        int max_power;
+                        max_power = incoming_packet1[18];
+                        max_power <<= 8;
+                        max_power += incoming_packet1[17];
+                        max_power <<= 8;
+                        max_power += incoming_packet1[16];
+                        max_power <<= 8;
+                        max_power += incoming_packet1[15];
+                        textBox_MAXPOWER.Text = max_power.ToString("X8");
                         // Power is stored as the product of the two raw counts, so it is divided
                         // by ADC_SCALE twice. Multiplying by 15 and 250 gives kV × uA, and
                         // dividing by 1000 turns that into watts.
-                        dispval = mz;
+                        dispval = max_power;
                         dispval *= KV_SCALE;
                         dispval *= UA_SCALE;
                         dispval /= 1000;
@@ -1357,7 +1357,7 @@ namespace _12WattController_NET
                     temp3 += incoming_packet1[4];
                     temp3 <<= 8;
                     temp3 += incoming_packet1[3];
-                    month = incoming_packet1[6];
+                    count = incoming_packet1[6];
                     output = String.Format("{0,2:X2}", temp3);
                     textBox_EEAddress.Text = output;
                     output = String.Format("{0,6:X2} {1,2:X2} {2,2:X2} {3,2:X2} {4,2:X2} {5,2:X2} {6,2:X2} {7,2:X2} {8,2:X2} {9,2:X2} {10,2:X2} {11,2:X2} {12,2:X2} {13,2:X2} {14,2:X2} {15,2:X2} {16,2:X2}\n",
@@ -1377,11 +1377,11 @@ namespace _12WattController_NET
                      temp3 += incoming_packet1[4];
                      temp3 <<= 8;
                      temp3 += incoming_packet1[3];
-                     month = incoming_packet1[6];
-                     day = incoming_packet1[7];
+                     count = incoming_packet1[6];
+                     data = incoming_packet1[7];
                      output = String.Format("{0,2:X2}", temp3);
                      textBox_EEAddress.Text = output;
-                     output = String.Format("{0,2:X2}", day);
+                     output = String.Format("{0,2:X2}", data);
                      textBox_EEData.Text = output;
                      break;
                  default:
@@ -1736,13 +1736,13 @@ namespace _12WattController_NET
                 timer1_is_running = 1;
                 button_timerOnOff1.Text = "TimerON";
                 button_timerOnOff1.BackColor = Color.GreenYellow;
-                byte[] test = new byte[4];
-                test[0] = 0x1B; // header
-                test[1] = XRAY_EN1;
-                test[2] = 1; // number of bytes
-                test[3] = 1; // turn it on
+                byte[] xray_cmd = new byte[4];
+                xray_cmd[0] = 0x1B; // header
+                xray_cmd[1] = XRAY_EN1;
+                xray_cmd[2] = 1; // number of bytes
+                xray_cmd[3] = 1; // turn it on
                 waitfordata1 = 1;
-                Serial_ByteOut1(test, 4, 4);
+                Serial_ByteOut1(xray_cmd, 4, 4);
                 waitfordata1 = 0;
                 tube1_is_on = 1;
                 button_XRaysOn1.Text = "XRay Disable";
@@ -1756,13 +1756,13 @@ namespace _12WattController_NET
                 button_timerOnOff1.Text = "TimerOff";
                 button_timerOnOff1.BackColor = Color.Tan;
                 textBox_TimerCycles.Enabled = true;
-                byte[] test = new byte[4];
-                test[0] = 0x1B; // header
-                test[1] = XRAY_EN1;
-                test[2] = 1; // number of bytes
-                test[3] = 0; // turn it off
+                byte[] xray_cmd = new byte[4];
+                xray_cmd[0] = 0x1B; // header
+                xray_cmd[1] = XRAY_EN1;
+                xray_cmd[2] = 1; // number of bytes
+                xray_cmd[3] = 0; // turn it off
                 waitfordata1 = 1;
-                Serial_ByteOut1(test, 4, 4);
+                Serial_ByteOut1(xray_cmd, 4, 4);
                 waitfordata1 = 0;
                 tube1_is_on = 0;
                 button_XRaysOn1.Text = "XRay Enable";
@@ -1784,14 +1784,14 @@ namespace _12WattController_NET
             button_XRaysOn1.BackColor = Color.LightGray;
             Application.DoEvents();
  
-            byte[] test = new byte[4];
-            test[0] = 0x1B; // header
-            test[1] = XRAY_EN1;
-            test[2] = 1; // number of bytes
-            test[3] = 0; // turn it off
+            byte[] xray_cmd = new byte[4];
+            xray_cmd[0] = 0x1B; // header
+            xray_cmd[1] = XRAY_EN1;
+            xray_cmd[2] = 1; // number of bytes
+            xray_cmd[3] = 0; // turn it off
 
             waitfordata1 = 1;
-            Serial_ByteOut1(test, 4, 4);
+            Serial_ByteOut1(xray_cmd, 4, 4);
             waitfordata1 = 0;
 
             // The interval is read again here, so a changed off time applies from the next cycle.
@@ -1821,13 +1821,13 @@ namespace _12WattController_NET
                 button_timerOnOff1.Text = "TimerOff";
                 button_timerOnOff1.BackColor = Color.Tan;
                 textBox_TimerCycles.Enabled = true;
-                byte[] test = new byte[4];
-                test[0] = 0x1B; // header
-                test[1] = XRAY_EN1;
-                test[2] = 1; // number of bytes
-                test[3] = 0; // turn it off
+                byte[] xray_cmd = new byte[4];
+                xray_cmd[0] = 0x1B; // header
+                xray_cmd[1] = XRAY_EN1;
+                xray_cmd[2] = 1; // number of bytes
+                xray_cmd[3] = 0; // turn it off
                 waitfordata1 = 1;
-                Serial_ByteOut1(test, 4, 4);
+                Serial_ByteOut1(xray_cmd, 4, 4);
                 waitfordata1 = 0;
                 tube1_is_on = 0;
                 button_XRaysOn1.Text = "XRay Enable";
@@ -1835,13 +1835,13 @@ namespace _12WattController_NET
             }
             else
             {
-                byte[] test = new byte[4];
-                test[0] = 0x1B; // header
-                test[1] = XRAY_EN1;
-                test[2] = 1; // number of bytes
-                test[3] = 1; // turn it on
+                byte[] xray_cmd = new byte[4];
+                xray_cmd[0] = 0x1B; // header
+                xray_cmd[1] = XRAY_EN1;
+                xray_cmd[2] = 1; // number of bytes
+                xray_cmd[3] = 1; // turn it on
                 waitfordata1 = 1;
-                Serial_ByteOut1(test, 4, 4);
+                Serial_ByteOut1(xray_cmd, 4, 4);
                 waitfordata1 = 0;
                 timer1_On.Interval = Convert.ToInt16(textBox_TimerOn1.Text) * 1000;
                 timer1_Off.Stop();
@@ -1894,15 +1894,15 @@ namespace _12WattController_NET
                 {
                     // create file and write the header lines
                     FILE_NAME1 = "c:\\lifetesting\\tube_" + textBox_tubenumber1.Text + ".txt";
-                    int nn;
-                    nn = 1;
+                    int suffix;
+                    suffix = 1;
 
                     // Never overwrites an existing log. It tries tube_7.txt, then tube_7[1].txt,
                     // tube_7[2].txt, and so on until a name is free.
                     while (System.IO.File.Exists(FILE_NAME1))
                     {
-                        FILE_NAME1 = "c:\\lifetesting\\tube_" + textBox_tubenumber1.Text + "[" + nn.ToString() + "].txt";
-                        nn++;
+                        FILE_NAME1 = "c:\\lifetesting\\tube_" + textBox_tubenumber1.Text + "[" + suffix.ToString() + "].txt";
+                        suffix++;
                     }
 
                     try
@@ -1989,9 +1989,9 @@ namespace _12WattController_NET
             // The accepted form is exactly 5 digits, a hyphen, and 5 digits, 11 characters in all,
             // for example 12345-67890. The check only looks at the hyphen position and the length,
             // and Convert parses the digits.
-            int resultcnt = textBox_SerialNum.Text.IndexOf('-');
+            int hyphen_idx = textBox_SerialNum.Text.IndexOf('-');
 
-            if (resultcnt != 5)
+            if (hyphen_idx != 5)
             {
                 MessageBox.Show("Wrong Serial Number format. See Hyphen location.");
                 ok = false;
@@ -2007,7 +2007,7 @@ namespace _12WattController_NET
                 else
                 {
                     try{
-                        new_tube_serial_num = Convert.ToUInt32(textBox_SerialNum.Text.Substring(0,(resultcnt)));
+                        new_tube_serial_num = Convert.ToUInt32(textBox_SerialNum.Text.Substring(0,(hyphen_idx)));
                     }catch
                     {
                             MessageBox.Show("Tube Serial Number not all numbers.");
@@ -2016,7 +2016,7 @@ namespace _12WattController_NET
                     }
    
                     try{
-                        new_power_supply_num = Convert.ToUInt32(textBox_SerialNum.Text.Substring(resultcnt+1));
+                        new_power_supply_num = Convert.ToUInt32(textBox_SerialNum.Text.Substring(hyphen_idx+1));
                     }catch
                     {
                             MessageBox.Show("Power Supply Number not all numbers.");
