@@ -135,7 +135,7 @@ namespace _12WattController_NET
         int port = 0;
         int mode = 0;
 
-        // FDTI Objects
+        // FTDI Objects
         FTDI.FT_DEVICE_INFO_NODE[] UltraLiteDeviceList = new FTDI.FT_DEVICE_INFO_NODE[8];
         FTDI myFtdiDevice1 = new FTDI();
 
@@ -331,8 +331,8 @@ namespace _12WattController_NET
 
 
         /// <summary>
-        /// Opens by serial number and then applies 57600 baud, 8N1, no flow control and the
-        /// timeouts, in that order. Each step runs only if the one before it succeeded. device_is
+        /// Opens by serial number and then applies 57600 baud, 8N1, the timeouts and no flow
+        /// control, in that order. Each step runs only if the one before it succeeded. device_is
         /// is set only after every step passes, so a partial open closes the device again and
         /// leaves the form unconnected.
         /// </summary>
